@@ -19,7 +19,7 @@ namespace WACumpleañosAniver.CapaDato
             {
                 objConexion = new SqlConnection();
                 String Proveedor = "System.Data.SqlClient";
-                CadenaConexion = "Data Source= dbserver.example ;Initial Catalog=NOMDB;User ID=YOUR_DB_USER;Password=YOUR_DB_PASSWORD";
+                CadenaConexion = System.Configuration.ConfigurationManager.ConnectionStrings["NOMDB"].ConnectionString;
                 Fabrica = DbProviderFactories.GetFactory(Proveedor);
                 objConexion.ConnectionString = CadenaConexion;
 
