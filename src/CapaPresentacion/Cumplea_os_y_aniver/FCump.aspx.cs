@@ -16,6 +16,9 @@ namespace WACumpleañosAniver.CapaPresentacion
 
         protected void GridView1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            string vFrom = "Hola";
+            string vSubject = "FELICIDADES POR TU CUMPLEAÑOS";
+            Response.Redirect("http://localhost:38534/CapaPresentacion/FormImail.aspx?De=" + vFrom + "&Asunto=" + vSubject);
         }
     }
 }
