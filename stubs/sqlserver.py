@@ -1,4 +1,4 @@
-# Sustituto de SQL Server: servidor TDS en 127.0.0.1:1433 que ejecuta en SQLite los scripts .sql dados y cada sentencia recibida.
+# Sustituto de SQL Server: servidor TDS en 127.0.0.1:1433 que ejecuta en SQLite los scripts .sql dados y cada consulta recibida.
 import datetime, re, socketserver, sqlite3, struct, sys
 
 db = sqlite3.connect(':memory:', check_same_thread=False, isolation_level=None)
@@ -16,8 +16,6 @@ done = lambda tok, status, n=0: struct.pack('<BHHQ', tok, status, 0, n)
 def run(sql, params, tok):
     cur = db.execute(re.sub(r"\+\s*(?=')|(?<=')\s*\+", '||', sql), params)  # el + de T-SQL junto a un texto es || en SQLite
     rows = cur.fetchall()
-    if not cur.description:
-        return done(tok, 0x10, cur.rowcount)
     out = b'\x81' + struct.pack('<H', len(cur.description))
     for c in cur.description:
         out += struct.pack('<IHBH', 0, 1, 0xe7, 8000) + COLL + bv(c[0])

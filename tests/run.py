@@ -37,11 +37,13 @@ try:
     revisa('FormImail.aspx muestra De y Asunto', 'value="Hola"' in html and 'value="Felicidades"' in html)
     enviado = pagina('FormImail.aspx', html, TxtDe='ana@e.test', TxtPara='luis@e.test', TxtAsunto='Felicidades', BtnEnviar='Enviar')
     rechazado = pagina('FormImail.aspx', html, TxtDe='nadie@e.test', TxtPara='luis@e.test', BtnEnviar='Enviar')
+    sin_para = pagina('FormImail.aspx', html, TxtDe='ana@e.test', BtnEnviar='Enviar')
     log.seek(0)
     correos = log.read()
     revisa('FormImail.aspx envía con el nombre del empleado', 'enviado' in enviado
            and re.search(r'From: "Ana Lopez" <ana@e.test>.*To: luis@e.test.*Subject: Felicidades', correos, re.S))
-    revisa('FormImail.aspx no envía si el remitente no es empleado', 'no es un empleado' in rechazado and correos.count('MESSAGE FOLLOWS') == 1)
+    revisa('FormImail.aspx no envía sin remitente empleado ni destinatario',
+           'no es un empleado' in rechazado and 'No se pudo' in sin_para and correos.count('MESSAGE FOLLOWS') == 1)
 finally:
     sitio.terminate()
     sitio.wait()

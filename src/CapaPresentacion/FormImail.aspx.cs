@@ -25,11 +25,18 @@ namespace WACumpleañosAniver.CapaPresentacion
                 LblResultado.Text = "El remitente no es un empleado registrado.";
                 return;
             }
-            MailMessage mensaje = new MailMessage(new MailAddress(TxtDe.Text, vNombre), new MailAddress(TxtPara.Text));
-            mensaje.Subject = TxtAsunto.Text;
-            mensaje.Body = TxtMensaje.Text;
-            new SmtpClient().Send(mensaje);
-            LblResultado.Text = "El correo fue enviado.";
+            try
+            {
+                MailMessage mensaje = new MailMessage(new MailAddress(TxtDe.Text, vNombre), new MailAddress(TxtPara.Text));
+                mensaje.Subject = TxtAsunto.Text;
+                mensaje.Body = TxtMensaje.Text;
+                new SmtpClient().Send(mensaje);
+                LblResultado.Text = "El correo fue enviado.";
+            }
+            catch (Exception ex)
+            {
+                LblResultado.Text = "No se pudo enviar el correo: " + ex.Message;
+            }
         }
     }
 }

@@ -2,8 +2,6 @@ namespace WACumpleañosAniver.CapaPresentacion
 {
     public partial class WFormImail
     {
-        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
-
         protected global::System.Web.UI.WebControls.TextBox TxtDe;
 
         protected global::System.Web.UI.WebControls.TextBox TxtPara;
@@ -11,8 +9,6 @@ namespace WACumpleañosAniver.CapaPresentacion
         protected global::System.Web.UI.WebControls.TextBox TxtAsunto;
 
         protected global::System.Web.UI.WebControls.TextBox TxtMensaje;
-
-        protected global::System.Web.UI.WebControls.Button BtnEnviar;
 
         protected global::System.Web.UI.WebControls.Label LblResultado;
     }
