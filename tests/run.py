@@ -29,9 +29,9 @@ try:
     subprocess.run(['curl', '-sfo/dev/null', '--retry-connrefused', '--retry', '90', '--retry-delay', '1', URL + 'FormImail.aspx'])
     for aspx, es_hoy, no_hoy, asunto in [('FCump.aspx', 'Ana', 'Luis', 'FELICIDADES POR TU CUMPLEAÑOS'),
                                          ('FAniversarios.aspx', 'Luis', 'Ana', 'FELICITACIONES POR TU ANIVERSARIO')]:
-        html = pagina('Cumplea_os_y_aniver/' + aspx)
+        html = pagina(aspx)
         revisa(aspx + ' lista a quien es hoy', es_hoy in html and no_hoy not in html)
-        destino = pagina('Cumplea_os_y_aniver/' + aspx, html, __EVENTTARGET='GridView1', __EVENTARGUMENT='Select$0')
+        destino = pagina(aspx, html, __EVENTTARGET='GridView1', __EVENTARGUMENT='Select$0')
         revisa(aspx + ' lleva a FormImail.aspx', destino == 'http://localhost:38534/CapaPresentacion/FormImail.aspx?De=Hola&Asunto=' + asunto)
     html = pagina('FormImail.aspx?De=Hola&Asunto=Felicidades')
     revisa('FormImail.aspx muestra De y Asunto', 'value="Hola"' in html and 'value="Felicidades"' in html)
